@@ -1,0 +1,2 @@
+namespace DrameTec.EasyMenu_Pro {
+}
