@@ -76,6 +76,12 @@ namespace DrameTec.EasyMenu_Pro {
 			return -1;
 		}
 		/// <summary>
+		/// Adds the CSS classes of a component that the page parser adds to the collection.
+		/// </summary>
+		protected override void OnInsert(int index, object value) {
+			_classes.Add(new CSSClasses(value.GetType()));
+		}
+		/// <summary>
 		/// Removes the specified index.
 		/// </summary>
 		/// <param name="index">The index.</param>
