@@ -51,43 +51,30 @@ namespace DrameTec.EasyMenu_Pro {
 		}
 
 		/// <summary>
-		/// Gets or sets the width of the menu, in px unless it ends with % or px.
+		/// Gets or sets the width of the menu, in px unless it ends with % or px (the rule of MenuDataItemProperties).
 		/// </summary>
 		[Bindable(true), Category("Appearance"), DefaultValue("130px"), Description("Width of the menu.")]
 		public string Width {
 			get { object obj2 = ViewState["Width"]; return (obj2 == null) ? "130px" : (string) obj2; }
 			set {
-				string n = value.Trim().ToLower();
-				ViewState["Width"] = n + (n.EndsWith("px") || n.EndsWith("%") ? "" : "px");
+				MenuDataItemProperties rule = new MenuDataItemProperties();
+				rule.Width = value;
+				ViewState["Width"] = rule.Width;
 			}
 		}
 
 		/// <summary>
-		/// Gets or sets where the menu shows; sets the corners to align.
+		/// Gets or sets where the menu shows; sets the corners to align as MenuDataItemProperties does.
 		/// </summary>
 		[Bindable(true), Category("Menu settings"), DefaultValue(MenuAlign.Cursor), Description("Where the menu shows.")]
 		public MenuAlign Align {
 			get { object obj2 = ViewState["Align"]; return (obj2 == null) ? MenuAlign.Cursor : (MenuAlign) obj2; }
 			set {
 				ViewState["Align"] = value;
-				switch (value) {
-					case MenuAlign.Above:
-						AlignMenuCorner = Corner.BottomLeft;
-						AlignElementCorner = Corner.TopLeft;
-						break;
-					case MenuAlign.Under:
-						AlignMenuCorner = Corner.TopLeft;
-						AlignElementCorner = Corner.BottomLeft;
-						break;
-					case MenuAlign.Left:
-						AlignMenuCorner = Corner.TopRight;
-						AlignElementCorner = Corner.TopLeft;
-						break;
-					default:
-						AlignMenuCorner = Corner.TopLeft;
-						AlignElementCorner = Corner.TopRight;
-						break;
-				}
+				MenuDataItemProperties rule = new MenuDataItemProperties();
+				rule.Align = value;
+				AlignMenuCorner = rule.AlignMenuCorner;
+				AlignElementCorner = rule.AlignElementCorner;
 			}
 		}
 
