@@ -406,13 +406,13 @@ namespace DrameTec.EasyMenu_Pro {
 				(component.AutoHideMenu && !(component is MenuSeparator)).ToString().ToLower() + "\" class=\"" + c.Component +
 				"\" data-em=\"c\" cellspacing=\"0\" cellpadding=\"0\" style=\"width:100%\"" + component.AddonAttributes + "><tr>");
 			writer.Write("<td class=\"" + c.ComponentLeftRoundCornerCell + "\" data-em=\"c_lrc\"></td>");
-			string iconCell = "<td class=\"" + c.ComponentIconCell + "\" data-em=\"c_i\">" +
+			string iconCell = !UseIcons ? string.Empty : "<td class=\"" + c.ComponentIconCell + "\" data-em=\"c_i\">" +
 				(component.Icon == string.Empty ? "" : "<img src=\"" + HttpUtility.HtmlAttributeEncode(ResolveUrl(component.Icon)) + "\" alt=\"\" />") + "</td>";
-			if (UseIcons && IconsPosition == MenuIconsPosition.Left) writer.Write(iconCell);
+			if (IconsPosition == MenuIconsPosition.Left) writer.Write(iconCell);
 			writer.Write("<td class=\"" + c.ComponentContentCell + "\" data-em=\"c_c\">");
 			component.RenderControl(writer);
 			writer.Write("</td>");
-			if (UseIcons && IconsPosition == MenuIconsPosition.Right) writer.Write(iconCell);
+			if (IconsPosition == MenuIconsPosition.Right) writer.Write(iconCell);
 			writer.Write("<td class=\"" + c.ComponentSubMenuCell + "\" data-em=\"c_m\"></td>");
 			writer.Write("<td class=\"" + c.ComponentRightRoundCornerCell + "\" data-em=\"c_rrc\"></td></tr></table></td>");
 		}
