@@ -416,8 +416,7 @@ namespace DrameTec.EasyMenu_Pro
             }
         }
 
-        private Corner _alignMenuCorner = Corner.TopRight;
-        [Editor(typeof(System.Web.UI.Design.UrlEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        private Corner _alignMenuCorner = Corner.TopLeft;
         [DefaultValue(Corner.TopLeft)]
         [Bindable(true)]
         [Description("EasyMenu's menu corner to align.")]
@@ -438,7 +437,6 @@ namespace DrameTec.EasyMenu_Pro
 
         [Category("Menu settings")]
         [DefaultValue(Corner.TopRight)]
-        [Editor(typeof(System.Web.UI.Design.UrlEditor), typeof(System.Drawing.Design.UITypeEditor))]
         [Description("EasyMenu's element corner to align.")]
         [Bindable(true)]
         public Corner AlignElementCorner
@@ -489,7 +487,7 @@ namespace DrameTec.EasyMenu_Pro
             set
             {
                 string n = value.Trim().ToLower();
-                _width = n + (n.EndsWith("px") || n.EndsWith("%") ? "" : "px");
+                _width = n + (n.Length > 0 && char.IsDigit(n[n.Length - 1]) ? "px" : "");
             }
         }
 

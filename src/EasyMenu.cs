@@ -51,7 +51,7 @@ namespace DrameTec.EasyMenu_Pro {
 		}
 
 		/// <summary>
-		/// Gets or sets the width of the menu, in px unless it ends with % or px (the rule of MenuDataItemProperties).
+		/// Gets or sets the width of the menu, in px when it ends with a digit (the rule of MenuDataItemProperties).
 		/// </summary>
 		[Bindable(true), Category("Appearance"), DefaultValue("130px"), Description("Width of the menu.")]
 		public string Width {
@@ -81,9 +81,9 @@ namespace DrameTec.EasyMenu_Pro {
 		/// <summary>
 		/// Gets or sets the menu's corner to align.
 		/// </summary>
-		[Bindable(true), Category("Menu settings"), DefaultValue(Corner.TopRight), Description("EasyMenu's menu corner to align.")]
+		[Bindable(true), Category("Menu settings"), DefaultValue(Corner.TopLeft), Description("EasyMenu's menu corner to align.")]
 		public Corner AlignMenuCorner {
-			get { object obj2 = ViewState["AlignMenuCorner"]; return (obj2 == null) ? Corner.TopRight : (Corner) obj2; }
+			get { object obj2 = ViewState["AlignMenuCorner"]; return (obj2 == null) ? Corner.TopLeft : (Corner) obj2; }
 			set { ViewState["AlignMenuCorner"] = value; }
 		}
 

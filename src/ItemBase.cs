@@ -138,7 +138,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// <param name="obj">The obj.</param>
 		/// <returns></returns>
 		public override bool Equals(object obj) {
-			return ID == ((ItemBase)obj).ID;
+			return obj is ItemBase && (string.IsNullOrEmpty(ID) ? ReferenceEquals(this, obj) : ID == ((ItemBase)obj).ID);
 		}
 	}
 }

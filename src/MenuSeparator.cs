@@ -13,7 +13,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// Gets or sets the text or any client side code to display.
 		/// </summary>
 		/// <value>The inner HTML.</value>
-		[Bindable(true), Category("Behavior"), Description("Text or any client side code to display."), DefaultValue("&nbsp;"), NotifyParentProperty(true)]
+		[Bindable(true), Category("Behavior"), Description("Text or any client side code to display."), DefaultValue("<hr noshade size=1>"), NotifyParentProperty(true)]
 		public override string InnerHtml {
 			get {
 				object obj2 = this.ViewState["InnerHTML"];

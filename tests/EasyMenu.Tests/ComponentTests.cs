@@ -39,6 +39,9 @@ namespace DrameTec.EasyMenu_Pro.Tests
             components.Add(new MenuItem("a"));
             components.Add(new MenuSeparator("sep"));
             Assert.Equal(-1, components.Add(new MenuItem("a")));
+            components.Add(new MenuSeparator());
+            Assert.Equal(3, components.Add(new MenuSeparator()));
+            Assert.False(components[0].Equals(null));
             Assert.Equal(2, classes.Count);
             Assert.Same(custom, classes[typeof(MenuItem)]);
 

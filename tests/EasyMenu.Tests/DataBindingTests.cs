@@ -53,6 +53,8 @@ namespace DrameTec.EasyMenu_Pro.Tests
             string html = TestPage.Run(new TestPage(Build(Rows())));
             AssertMenus(html);
             Assert.DoesNotMatch("<div id=\"DataMenu\".*ob_emItem_3.*</div><div id=\"ob_em_1\"", html);
+            MenuDataItemProperties properties = new MenuDataItemProperties();
+            Assert.False(System.ComponentModel.TypeDescriptor.GetProperties(properties)["AlignMenuCorner"].ShouldSerializeValue(properties));
         }
 
         [Fact]
