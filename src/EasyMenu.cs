@@ -27,7 +27,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Menu settings"), DefaultValue(MenuShowEvent.MouseOver), Description("Event of the AttachTo element that shows the menu.")]
 		public MenuShowEvent ShowEvent {
-			get { object obj2 = ViewState["ShowEvent"]; return (obj2 == null) ? MenuShowEvent.MouseOver : (MenuShowEvent) obj2; }
+			get { object saved = ViewState["ShowEvent"]; return (saved == null) ? MenuShowEvent.MouseOver : (MenuShowEvent) saved; }
 			set { ViewState["ShowEvent"] = value; }
 		}
 
@@ -36,7 +36,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Menu settings"), DefaultValue(""), Description("Id of the element the menu is attached to.")]
 		public string AttachTo {
-			get { object obj2 = ViewState["AttachTo"]; return (obj2 == null) ? string.Empty : (string) obj2; }
+			get { object saved = ViewState["AttachTo"]; return (saved == null) ? string.Empty : (string) saved; }
 			set { ViewState["AttachTo"] = value; }
 		}
 
@@ -46,7 +46,7 @@ namespace DrameTec.EasyMenu_Pro {
 		[Bindable(true), Category("Appearance"), DefaultValue(""), Description("Folder that holds the menu's style.css.")]
 		[Editor(typeof(System.Web.UI.Design.UrlEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string StyleFolder {
-			get { object obj2 = ViewState["StyleFolder"]; return (obj2 == null) ? string.Empty : (string) obj2; }
+			get { object saved = ViewState["StyleFolder"]; return (saved == null) ? string.Empty : (string) saved; }
 			set { ViewState["StyleFolder"] = value.Trim(); }
 		}
 
@@ -55,7 +55,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Appearance"), DefaultValue("130px"), Description("Width of the menu.")]
 		public string Width {
-			get { object obj2 = ViewState["Width"]; return (obj2 == null) ? "130px" : (string) obj2; }
+			get { object saved = ViewState["Width"]; return (saved == null) ? "130px" : (string) saved; }
 			set {
 				MenuDataItemProperties rule = new MenuDataItemProperties();
 				rule.Width = value;
@@ -68,7 +68,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Menu settings"), DefaultValue(MenuAlign.Cursor), Description("Where the menu shows.")]
 		public MenuAlign Align {
-			get { object obj2 = ViewState["Align"]; return (obj2 == null) ? MenuAlign.Cursor : (MenuAlign) obj2; }
+			get { object saved = ViewState["Align"]; return (saved == null) ? MenuAlign.Cursor : (MenuAlign) saved; }
 			set {
 				ViewState["Align"] = value;
 				MenuDataItemProperties rule = new MenuDataItemProperties();
@@ -83,7 +83,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Menu settings"), DefaultValue(Corner.TopLeft), Description("EasyMenu's menu corner to align.")]
 		public Corner AlignMenuCorner {
-			get { object obj2 = ViewState["AlignMenuCorner"]; return (obj2 == null) ? Corner.TopLeft : (Corner) obj2; }
+			get { object saved = ViewState["AlignMenuCorner"]; return (saved == null) ? Corner.TopLeft : (Corner) saved; }
 			set { ViewState["AlignMenuCorner"] = value; }
 		}
 
@@ -92,7 +92,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Menu settings"), DefaultValue(Corner.TopRight), Description("EasyMenu's element corner to align.")]
 		public Corner AlignElementCorner {
-			get { object obj2 = ViewState["AlignElementCorner"]; return (obj2 == null) ? Corner.TopRight : (Corner) obj2; }
+			get { object saved = ViewState["AlignElementCorner"]; return (saved == null) ? Corner.TopRight : (Corner) saved; }
 			set { ViewState["AlignElementCorner"] = value; }
 		}
 
@@ -101,7 +101,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Appearance"), DefaultValue(0), Description("Z-index of the menu.")]
 		public int ZIndex {
-			get { object obj2 = ViewState["ZIndex"]; return (obj2 == null) ? 0 : (int) obj2; }
+			get { object saved = ViewState["ZIndex"]; return (saved == null) ? 0 : (int) saved; }
 			set { ViewState["ZIndex"] = value; }
 		}
 
@@ -110,7 +110,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Menu settings"), DefaultValue(0), Description("Horizontal offset of the menu.")]
 		public int OffsetHorizontal {
-			get { object obj2 = ViewState["OffsetHorizontal"]; return (obj2 == null) ? 0 : (int) obj2; }
+			get { object saved = ViewState["OffsetHorizontal"]; return (saved == null) ? 0 : (int) saved; }
 			set { ViewState["OffsetHorizontal"] = value; }
 		}
 
@@ -119,7 +119,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Menu settings"), DefaultValue(0), Description("Vertical offset of the menu.")]
 		public int OffsetVertical {
-			get { object obj2 = ViewState["OffsetVertical"]; return (obj2 == null) ? 0 : (int) obj2; }
+			get { object saved = ViewState["OffsetVertical"]; return (saved == null) ? 0 : (int) saved; }
 			set { ViewState["OffsetVertical"] = value; }
 		}
 
@@ -128,7 +128,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Appearance"), DefaultValue(false), Description("If the items show their icons.")]
 		public bool UseIcons {
-			get { object obj2 = ViewState["UseIcons"]; return (obj2 != null) && (bool) obj2; }
+			get { object saved = ViewState["UseIcons"]; return (saved != null) && (bool) saved; }
 			set { ViewState["UseIcons"] = value; }
 		}
 
@@ -137,7 +137,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Appearance"), DefaultValue(MenuIconsPosition.Left), Description("Side of the items the icons show on.")]
 		public MenuIconsPosition IconsPosition {
-			get { object obj2 = ViewState["IconsPosition"]; return (obj2 == null) ? MenuIconsPosition.Left : (MenuIconsPosition) obj2; }
+			get { object saved = ViewState["IconsPosition"]; return (saved == null) ? MenuIconsPosition.Left : (MenuIconsPosition) saved; }
 			set { ViewState["IconsPosition"] = value; }
 		}
 
@@ -146,7 +146,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Appearance"), DefaultValue(MenuPosition.Vertical), Description("Items in one row or one column.")]
 		public MenuPosition Position {
-			get { object obj2 = ViewState["Position"]; return (obj2 == null) ? MenuPosition.Vertical : (MenuPosition) obj2; }
+			get { object saved = ViewState["Position"]; return (saved == null) ? MenuPosition.Vertical : (MenuPosition) saved; }
 			set { ViewState["Position"] = value; }
 		}
 
@@ -155,7 +155,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Menu settings"), DefaultValue(10), Description("Pixels the menu opens by at each step.")]
 		public int DropdownIncrement {
-			get { object obj2 = ViewState["DropdownIncrement"]; return (obj2 == null) ? 10 : (int) obj2; }
+			get { object saved = ViewState["DropdownIncrement"]; return (saved == null) ? 10 : (int) saved; }
 			set { ViewState["DropdownIncrement"] = value; }
 		}
 
@@ -164,7 +164,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Menu settings"), DefaultValue(10), Description("Milliseconds between the steps of opening.")]
 		public int DropInterval {
-			get { object obj2 = ViewState["DropInterval"]; return (obj2 == null) ? 10 : (int) obj2; }
+			get { object saved = ViewState["DropInterval"]; return (saved == null) ? 10 : (int) saved; }
 			set { ViewState["DropInterval"] = value; }
 		}
 
@@ -173,7 +173,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Menu settings"), DefaultValue(false), Description("If the menu stays open when the pointer leaves it.")]
 		public bool KeepOpen {
-			get { object obj2 = ViewState["KeepOpen"]; return (obj2 != null) && (bool) obj2; }
+			get { object saved = ViewState["KeepOpen"]; return (saved != null) && (bool) saved; }
 			set { ViewState["KeepOpen"] = value; }
 		}
 
@@ -182,7 +182,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Bindable(true), Category("Appearance"), DefaultValue(1), Description("Number of columns of a vertical menu.")]
 		public int RepeatColumns {
-			get { object obj2 = ViewState["RepeatColumns"]; return (obj2 == null) ? 1 : (int) obj2; }
+			get { object saved = ViewState["RepeatColumns"]; return (saved == null) ? 1 : (int) saved; }
 			set { ViewState["RepeatColumns"] = value; }
 		}
 		#endregion
@@ -235,7 +235,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Category("Data"), DefaultValue(""), Description("Column that holds the id of an item.")]
 		public string DataIdField {
-			get { object obj2 = ViewState["DataIdField"]; return (obj2 == null) ? string.Empty : (string) obj2; }
+			get { object saved = ViewState["DataIdField"]; return (saved == null) ? string.Empty : (string) saved; }
 			set { ViewState["DataIdField"] = value; }
 		}
 
@@ -244,7 +244,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Category("Data"), DefaultValue(""), Description("Column that holds the text of an item.")]
 		public string DataTextField {
-			get { object obj2 = ViewState["DataTextField"]; return (obj2 == null) ? string.Empty : (string) obj2; }
+			get { object saved = ViewState["DataTextField"]; return (saved == null) ? string.Empty : (string) saved; }
 			set { ViewState["DataTextField"] = value; }
 		}
 
@@ -253,7 +253,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Category("Data"), DefaultValue(""), Description("Column that holds the url of an item.")]
 		public string DataUrlField {
-			get { object obj2 = ViewState["DataUrlField"]; return (obj2 == null) ? string.Empty : (string) obj2; }
+			get { object saved = ViewState["DataUrlField"]; return (saved == null) ? string.Empty : (string) saved; }
 			set { ViewState["DataUrlField"] = value; }
 		}
 
@@ -262,7 +262,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Category("Data"), DefaultValue(""), Description("Column that holds the id of an item's parent.")]
 		public string DataParentIdField {
-			get { object obj2 = ViewState["DataParentIdField"]; return (obj2 == null) ? string.Empty : (string) obj2; }
+			get { object saved = ViewState["DataParentIdField"]; return (saved == null) ? string.Empty : (string) saved; }
 			set { ViewState["DataParentIdField"] = value; }
 		}
 
@@ -271,7 +271,7 @@ namespace DrameTec.EasyMenu_Pro {
 		/// </summary>
 		[Category("Data"), DefaultValue(""), Description("ID of the placeholder that takes the sub menus.")]
 		public string MenuContainerID {
-			get { object obj2 = ViewState["MenuContainerID"]; return (obj2 == null) ? string.Empty : (string) obj2; }
+			get { object saved = ViewState["MenuContainerID"]; return (saved == null) ? string.Empty : (string) saved; }
 			set { ViewState["MenuContainerID"] = value; }
 		}
 

@@ -36,12 +36,12 @@ namespace DrameTec.EasyMenu_Pro {
 		/// <param name="index"></param>
 		/// <returns></returns>
 		public int AddAt(EasyMenu easyMenu, int index) {
-			ArrayList collection2 = (ArrayList) this.InnerList.Clone();
+			ArrayList oldItems = (ArrayList) this.InnerList.Clone();
 			this.InnerList.Clear();
-			this.InnerList.AddRange(collection2.GetRange(0, index));
-			int num = this.InnerList.Add(easyMenu);
-			this.InnerList.AddRange(collection2.GetRange(index, collection2.Count - index));
-			return num;
+			this.InnerList.AddRange(oldItems.GetRange(0, index));
+			int addedAt = this.InnerList.Add(easyMenu);
+			this.InnerList.AddRange(oldItems.GetRange(index, oldItems.Count - index));
+			return addedAt;
 		}
 		/// <summary>
 		/// Removes the specified index.

@@ -22,8 +22,8 @@ namespace DrameTec.EasyMenu_Pro {
 		[Bindable(true), Category("Behavior"), Description("Text or any client side code to display."), DefaultValue(""), NotifyParentProperty(true)]
 		public override string InnerHtml {
 			get {
-				object obj2 = this.ViewState["InnerHTML"];
-				return (obj2 == null) ? string.Empty : (string) obj2;
+				object saved = this.ViewState["InnerHTML"];
+				return (saved == null) ? string.Empty : (string) saved;
 			}
 			set { this.ViewState["InnerHTML"] = value; }
 		}
@@ -37,8 +37,8 @@ namespace DrameTec.EasyMenu_Pro {
 		[Bindable(true), Category("Behavior"), DefaultValue(true), Description("If the menu should hide upon clicking this item or not.")]
 		public override bool AutoHideMenu {
 			get {
-				object obj2 = this.ViewState["AutoHideMenu"];
-				return (obj2 == null) || ((bool) obj2);
+				object saved = this.ViewState["AutoHideMenu"];
+				return (saved == null) || ((bool) saved);
 			}
 			set { this.ViewState["AutoHideMenu"] = value; }
 		}
@@ -70,8 +70,8 @@ namespace DrameTec.EasyMenu_Pro {
 		public override string Icon {
 			get {
 				if (AllowsIcon) {
-					object obj2 = this.ViewState["Icon"];
-					return (obj2 == null) ? string.Empty : (string) obj2;
+					object saved = this.ViewState["Icon"];
+					return (saved == null) ? string.Empty : (string) saved;
 				}
 				return string.Empty;
 			}
@@ -85,8 +85,8 @@ namespace DrameTec.EasyMenu_Pro {
 		[Category("Appearance"), DefaultValue(true), Description("If the MenuItem shows its icon."), Bindable(true)]
 		public override bool AllowsIcon {
 			get {
-				object obj2 = this.ViewState["AllowsIcon"];
-				return (obj2 == null) || ((bool) obj2);
+				object saved = this.ViewState["AllowsIcon"];
+				return (saved == null) || ((bool) saved);
 			}
 			set { this.ViewState["AllowsIcon"] = value; }
 		}
@@ -99,8 +99,8 @@ namespace DrameTec.EasyMenu_Pro {
 		[Editor(typeof(System.Web.UI.Design.UrlEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string Url {
 			get {
-				object obj2 = this.ViewState["Url"];
-				return (obj2 == null) ? string.Empty : (string) obj2;
+				object saved = this.ViewState["Url"];
+				return (saved == null) ? string.Empty : (string) saved;
 			}
 			set { this.ViewState["Url"] = value; }
 		}
@@ -112,8 +112,8 @@ namespace DrameTec.EasyMenu_Pro {
 		[Bindable(true), Category("Behavior"), DefaultValue(""), Description("Window or frame in which the Url opens.")]
 		public string UrlTarget {
 			get {
-				object obj2 = this.ViewState["UrlTarget"];
-				return (obj2 == null) ? string.Empty : (string) obj2;
+				object saved = this.ViewState["UrlTarget"];
+				return (saved == null) ? string.Empty : (string) saved;
 			}
 			set { this.ViewState["UrlTarget"] = value; }
 		}
@@ -125,8 +125,8 @@ namespace DrameTec.EasyMenu_Pro {
 		[Bindable(true), Category("Behavior"), DefaultValue(""), Description("Client side code to run when the MenuItem is clicked.")]
 		public string OnClientClick {
 			get {
-				object obj2 = this.ViewState["OnClientClick"];
-				return (obj2 == null) ? string.Empty : (string) obj2;
+				object saved = this.ViewState["OnClientClick"];
+				return (saved == null) ? string.Empty : (string) saved;
 			}
 			set { this.ViewState["OnClientClick"] = value; }
 		}

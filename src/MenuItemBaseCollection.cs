@@ -66,12 +66,12 @@ namespace DrameTec.EasyMenu_Pro {
 		public int AddAt(ItemBase menuComponent, int index) {
 			if (!InnerList.Contains(menuComponent)) {
 				_classes.Add(new CSSClasses(menuComponent.GetType()));
-				ArrayList collection2 = (ArrayList)InnerList.Clone();
+				ArrayList oldItems = (ArrayList)InnerList.Clone();
 				InnerList.Clear();
-				InnerList.AddRange(collection2.GetRange(0, index));
-				int num = InnerList.Add(menuComponent);
-				InnerList.AddRange(collection2.GetRange(index, collection2.Count - index));
-				return num;
+				InnerList.AddRange(oldItems.GetRange(0, index));
+				int addedAt = InnerList.Add(menuComponent);
+				InnerList.AddRange(oldItems.GetRange(index, oldItems.Count - index));
+				return addedAt;
 			}
 			return -1;
 		}

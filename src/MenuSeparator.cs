@@ -16,8 +16,8 @@ namespace DrameTec.EasyMenu_Pro {
 		[Bindable(true), Category("Behavior"), Description("Text or any client side code to display."), DefaultValue("<hr noshade size=1>"), NotifyParentProperty(true)]
 		public override string InnerHtml {
 			get {
-				object obj2 = this.ViewState["InnerHTML"];
-				return (obj2 == null) ? "&nbsp;": (string) obj2;
+				object saved = this.ViewState["InnerHTML"];
+				return (saved == null) ? "&nbsp;": (string) saved;
 			}
 			set { this.ViewState["InnerHTML"] = value; }
 		}
@@ -55,8 +55,8 @@ namespace DrameTec.EasyMenu_Pro {
 		public override string Icon {
 			get {
 				if (AllowsIcon) {
-					object obj2 = this.ViewState["Icon"];
-					return (obj2 == null) ? string.Empty: (string) obj2;
+					object saved = this.ViewState["Icon"];
+					return (saved == null) ? string.Empty: (string) saved;
 				}
 				return string.Empty;
 			}
@@ -70,8 +70,8 @@ namespace DrameTec.EasyMenu_Pro {
 		[Category("Appearance"), DefaultValue(false), Description("Image to show near the MenuItem."), Bindable(true)]
 		public override bool AllowsIcon {
 			get {
-				object obj2 = this.ViewState["AllowsIcon"];
-				return (obj2 != null) && ((bool) obj2);
+				object saved = this.ViewState["AllowsIcon"];
+				return (saved != null) && ((bool) saved);
 			}
 			set { this.ViewState["AllowsIcon"] = value; }
 		}
