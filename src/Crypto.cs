@@ -109,7 +109,7 @@ namespace DrameTec.EasyMenu_Pro
             if (text.Length == 0)
                 return key;
 
-            int j = int.Parse(Math.Floor((double)(text.Length / key.Length)).ToString());
+            int j = text.Length / key.Length;
             string rez = "";
             for (int i = 0; i < key.Length; i++)
             {

@@ -40,8 +40,8 @@ namespace DrameTec.EasyMenu_Pro {
 		/// <param name="menuComponent">The menu component.</param>
 		/// <returns></returns>
 		public bool Contains(ItemBase menuComponent) {
-			if (menuComponent.GetType().Name.Equals("MenuItem")) return InnerList.Contains((MenuItem)menuComponent);
-			if (menuComponent.GetType().Name.Equals("MenuSeparator")) return InnerList.Contains((MenuSeparator)menuComponent);
+			if (menuComponent.GetType().Name.Equals("MenuItem")) return InnerList.Contains(menuComponent);
+			if (menuComponent.GetType().Name.Equals("MenuSeparator")) return InnerList.Contains(menuComponent);
 			return false;
 		}
 

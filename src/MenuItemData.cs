@@ -79,16 +79,14 @@ namespace DrameTec.EasyMenu_Pro {
 		/// <param name="subMenuProperty">The sub menu property.</param>
 		/// <returns>EasyMenusCollection.</returns>
 		public EasyMenusCollection CreatSubMenuFromDB(MenuItemCollectionData menuItemList, MenuDataItemProperties subMenuProperty) {
-			MenuItemCollectionData rootMenuList = menuItemList;
-			int i = 0;
 			EasyMenusCollection easyMenuCollection = new EasyMenusCollection();
 			while (menuItemList.Count > 0) {
-				MenuItemData rootMenuItems = (MenuItemData)rootMenuList[0];
-				string tmpParentId = rootMenuItems.DataParentIdField;
+				MenuItemData firstItem = menuItemList[0];
+				string parentId = firstItem.DataParentIdField;
 				EasyMenu children = new EasyMenu();
-				children.ID = "ob_em_" + tmpParentId;
+				children.ID = "ob_em_" + parentId;
 				children.ShowEvent = subMenuProperty.ShowEvent;
-				children.AttachTo = "ob_emItem_" + tmpParentId;
+				children.AttachTo = "ob_emItem_" + parentId;
 				children.StyleFolder = subMenuProperty.StyleFolder;
 				children.Width = subMenuProperty.Width;
 				children.Align = subMenuProperty.Align;
@@ -102,15 +100,14 @@ namespace DrameTec.EasyMenu_Pro {
 				children.DropInterval = subMenuProperty.DropInterval;
 				children.KeepOpen = subMenuProperty.KeepOpen;
 				children.RepeatColumns = subMenuProperty.RepeatColumns;
-				children.AddMenuItem("ob_emItem_" + rootMenuItems.DataIdField, rootMenuItems.DataTextField, string.Empty, rootMenuItems.DataUrlField, string.Empty, string.Empty);
+				children.AddMenuItem("ob_emItem_" + firstItem.DataIdField, firstItem.DataTextField, string.Empty, firstItem.DataUrlField, string.Empty, string.Empty);
 
 				menuItemList.Remove(menuItemList[0]);
-				i = 0;
-				for (; i < menuItemList.Count; i++) {
-					if (tmpParentId == rootMenuList[i].DataParentIdField) {
+				for (int i = 0; i < menuItemList.Count; i++) {
+					if (parentId == menuItemList[i].DataParentIdField) {
 						children.AddMenuItem("ob_emItem_" + menuItemList[i].DataIdField, menuItemList[i].DataTextField, string.Empty,
 							menuItemList[i].DataUrlField, string.Empty, string.Empty);
-						menuItemList.Remove(rootMenuList[i]);
+						menuItemList.Remove(menuItemList[i]);
 						i--;
 					}
 				}
