@@ -37,7 +37,7 @@ namespace DrameTec.EasyMenu_Pro
             else if (obj is string)
             {
                 for (int i = 0; i < List.Count; i++)
-                    if (((CSSClasses)List[i]).ObjectType == obj.ToString() || ((CSSClasses)List[i]).ObjectType == obj.ToString()) return i;
+                    if (((CSSClasses)List[i]).ObjectType == obj.ToString()) return i;
                 return -1;
             }
             else if (obj is CSSClasses)
