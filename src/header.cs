@@ -1,2 +1,0 @@
-namespace DrameTec.EasyMenu_Pro {
-}
